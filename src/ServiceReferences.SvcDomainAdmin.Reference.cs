@@ -50,6 +50,7 @@ namespace SM_API_Sample.SvcDomainAdmin {
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
     [global::System.ServiceModel.ServiceContractAttribute(ConfigurationName="SvcDomainAdmin.svcDomainAdminSoap")]
+    [global::System.ServiceModel.XmlSerializerFormatAttribute()]
     public interface svcDomainAdminSoap {
         
         /// <summary>
