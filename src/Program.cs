@@ -5,10 +5,9 @@ using SM_API_Sample.SvcDomainAdmin;
 
 namespace SM_API_Sample {
     public static class Program {
-        // SM_API_Sample <Operation> [Field=Value ...]: a string[] field takes one Field=Value per item.
         public static int Main(string[] args) {
             var operations = typeof(svcDomainAdminSoap).GetMethods();
-            var operation = operations.FirstOrDefault(m => args.Length > 0 && m.Name == args[0]);
+            var operation = operations.FirstOrDefault(m => m.Name == args.FirstOrDefault());
             if (operation == null) {
                 Console.WriteLine("Usage: SM_API_Sample <Operation> [Field=Value ...]; operations: " + string.Join(", ", operations.Select(m => m.Name)));
                 return 1;
